@@ -96,10 +96,10 @@ namespace SKS_Key
             gKeyfeld.FillRectangle(kaestchenFarbe, new Rectangle(60, 148, 8, 17));
 
             // Geheimworte
-            byte b = 80;
+            byte b = 8;
             // Draws rows at y 149, 183, 217 and 251; 285 fails the test. The first row starts at x
             // 674 and the rest at 672, and each holds 24 cells. Together they read 96 entries,
-            // indexes 80 through 175.
+            // indexes 8 through 103.
             for (int j = 674, k = 149; k < 252; k += 34, j = 672)
             {
                 for (int i = j; i > 74; i -= 25)
@@ -142,10 +142,10 @@ namespace SKS_Key
                 }
             }
 
-            // Sixteen cells at y 285, from x 472 down to 97, read entries 104 through 119.
+            // Eight cells at y 285, from x 472 down to 297, read entries 104 through 111.
             b = 104;
             // Umschaltschlüssel
-            for (int j = 472, k = 285; j > 96; j -= 25)
+            for (int j = 472, k = 285; j > 296; j -= 25)
             {
                 if (s_bit[b])
                 {
@@ -261,13 +261,13 @@ namespace SKS_Key
                 loop = 0;
                 predictedPos = 8;
                 onCount = 0;
+                for (aktPos = 8; aktPos < 104; aktPos++)
+                {
+                    s_bit[aktPos] = false;
+                }
+
                 do
                 {
-                    for (aktPos = 8; aktPos < 104; aktPos++)
-                    {
-                        s_bit[aktPos] = false;
-                    }
-
                     hexCounter = 0;
                     even = false;
                     do
