@@ -61,16 +61,16 @@ namespace SKS_Key
         /// Bt_init_Click turns the button off for the whole generate-and-draw sequence and back on
         /// at the end.
         /// </summary>
-        private void ButtonZufall(bool falschWahr)
+        private void ButtonZufall(bool enabled)
         {
-            bt_init.Enabled = falschWahr;
+            bt_init.Enabled = enabled;
         }
 
         /// <summary>
         /// Draws fixed marks and numbers, then one 8×17 mark for each true entry in four index
         /// ranges of s_bit. Each row runs from right to left in steps of 25 pixels.
         /// </summary>
-        private void Paint_Key(object Sender, EventArgs e)
+        private void Paint_Key(object sender, EventArgs e)
         {
             SolidBrush kaestchenFarbe = new SolidBrush(Color.Black);
             Graphics gKeyfeld = t310key.CreateGraphics();
@@ -200,22 +200,22 @@ namespace SKS_Key
         /// <summary>
         /// Fills s_bit in four sections: entries 0–7, 8–103, 104–111, then 112–207. Each section is
         /// redrawn until its test passes, and then five letters are built. A section is kept only
-        /// when even ends true and its count of set bits stays within the limit. The | operator
+        /// when odd ends true and its count of set bits stays within the limit. The | operator
         /// evaluates both sides but gives the same result as ||.
         /// </summary>
-        private void Bt_KeyGenerator_Click(object sender, EventArgs e)
+        private void GenerateKey(object sender, EventArgs e)
         {
             // Flips once per set bit, so it tracks whether an odd number of bits has been set
             // since its last reset. The second and fourth sections reset it; the first and third
             // do not.
-            bool even = false;
+            bool odd = false;
 
             // A new array is allocated on each click, so no bits carry over from the previous key.
             s_bit = new bool[208];
 
             // Schlüsselsorte
             byte loop;
-            byte predictedPos;
+            byte bitPos;
             byte aktPos;
             byte result;
             byte singleBit;
@@ -223,7 +223,7 @@ namespace SKS_Key
             do
             {
                 onCount = 0;
-                predictedPos = 0;
+                bitPos = 0;
                 result = (byte)rand_myZufall.Next();
                 singleBit = 1;
                 for (aktPos = 0; aktPos < 8; aktPos++)
@@ -232,34 +232,34 @@ namespace SKS_Key
                 }
 
                 // singleBit walks 1, 2, 4 … 128, and shifting 128 wraps the byte to 0, which ends
-                // the loop after eight bits. For result 00010011, bits 0, 1 and 4 are set. even
+                // the loop after eight bits. For result 00010011, bits 0, 1 and 4 are set. odd
                 // flips three times to true and onCount is 3, so a first attempt with that value
                 // is kept.
                 do
                 {
                     if ((singleBit & result) > 0)
                     {
-                        s_bit[predictedPos] = true;
-                        even = !even;
+                        s_bit[bitPos] = true;
+                        odd = !odd;
                         onCount++;
                     }
 
-                    predictedPos++;
+                    bitPos++;
                     singleBit <<= 1;
                 }
                 while (singleBit > 0);
             }
-            while (!even | (onCount > 6));
+            while (!odd | (onCount > 6));
 
             // Tranpositionsschlüssel
-            byte hexCounter;
+            byte byteCounter;
             // Four passes of three random bytes, eight bits each, cover 96 positions starting at
-            // 8. even restarts every pass, so the final test sees only the parity of the last 24
+            // 8. odd restarts every pass, so the final test sees only the parity of the last 24
             // bits. onCount is reset only per attempt, so it totals all 96 and must not exceed 55.
             do
             {
                 loop = 0;
-                predictedPos = 8;
+                bitPos = 8;
                 onCount = 0;
                 for (aktPos = 8; aktPos < 104; aktPos++)
                 {
@@ -268,8 +268,8 @@ namespace SKS_Key
 
                 do
                 {
-                    hexCounter = 0;
-                    even = false;
+                    byteCounter = 0;
+                    odd = false;
                     do
                     {
                         result = (byte)rand_myZufall.Next();
@@ -280,36 +280,36 @@ namespace SKS_Key
                         {
                             if ((singleBit & result) > 0)
                             {
-                                s_bit[predictedPos] = true;
-                                even = !even;
+                                s_bit[bitPos] = true;
+                                odd = !odd;
                                 onCount++;
                             }
 
-                            predictedPos++;
+                            bitPos++;
                             singleBit <<= 1;
                         }
                         while (singleBit > 1);
 
-                        hexCounter++;
+                        byteCounter++;
                     }
-                    while (hexCounter < 3);
+                    while (byteCounter < 3);
 
                     loop++;
                 }
                 while (loop < 4);
             }
-            while (!even | (onCount > 55));
+            while (!odd | (onCount > 55));
 
             //Umschaltschlüssel
-            byte maxFilled;
+            byte randomByte;
             // Applies the first section's scheme to entries 104 through 111, allowing at most 6
             // set bits.
             do
             {
                 onCount = 0;
-                predictedPos = 104;
+                bitPos = 104;
 
-                maxFilled = (byte)rand_myZufall.Next();
+                randomByte = (byte)rand_myZufall.Next();
                 singleBit = 1;
                 for (aktPos = 104; aktPos < 112; aktPos++)
                 {
@@ -318,29 +318,29 @@ namespace SKS_Key
 
                 do
                 {
-                    if ((singleBit & maxFilled) > 0)
+                    if ((singleBit & randomByte) > 0)
                     {
-                        s_bit[predictedPos] = true;
-                        even = !even;
+                        s_bit[bitPos] = true;
+                        odd = !odd;
                         onCount++;
                     }
 
-                    predictedPos++;
+                    bitPos++;
                     singleBit <<= 1;
                 }
                 while (singleBit > 0);
             }
-            while (!even | (onCount > 6));
+            while (!odd | (onCount > 6));
 
             // Geheimworte
             byte byteToUse;
             // Clears entries 112 through 207 once per attempt, then four passes fill 96 positions.
-            // As in the second section, even reflects only the last pass, while onCount covers all
+            // As in the second section, odd reflects only the last pass, while onCount covers all
             // 96 and is limited to 55.
             do
             {
                 loop = 0;
-                predictedPos = 112;
+                bitPos = 112;
                 onCount = 0;
                 for (aktPos = 112; aktPos < 208; aktPos++)
                 {
@@ -349,8 +349,8 @@ namespace SKS_Key
 
                 do
                 {
-                    hexCounter = 0;
-                    even = false;
+                    byteCounter = 0;
+                    odd = false;
                     do
                     {
                         byteToUse = (byte)rand_myZufall.Next();
@@ -359,25 +359,25 @@ namespace SKS_Key
                         {
                             if ((singleBit & byteToUse) > 0)
                             {
-                                s_bit[predictedPos] = true;
-                                even = !even;
+                                s_bit[bitPos] = true;
+                                odd = !odd;
                                 onCount++;
                             }
 
-                            predictedPos++;
+                            bitPos++;
                             singleBit <<= 1;
                         }
                         while (singleBit > 1);
 
-                        hexCounter++;
+                        byteCounter++;
                     }
-                    while (hexCounter < 3);
+                    while (byteCounter < 3);
 
                     loop++;
                 }
                 while (loop < 4);
             }
-            while (!even | (onCount > 55));
+            while (!odd | (onCount > 55));
 
             // Kenngruppe
             byte i = 0;
@@ -407,7 +407,7 @@ namespace SKS_Key
         {
             Clear(false);
             ButtonZufall(false);
-            Bt_KeyGenerator_Click(sender, e);
+            GenerateKey(sender, e);
             Paint_Key(sender, e);
             ButtonZufall(true);
         }
