@@ -41,7 +41,7 @@ namespace SKS_Key
         /// </summary>
         private void Clear(bool updateClear)
         {
-              t310key.Refresh();
+            t310key.Refresh();
             for (byte bCount = 0; bCount < 14; bCount++)
             {
                 s_kenngruppe = "";
@@ -251,7 +251,7 @@ namespace SKS_Key
             }
             while (!odd | (onCount > 6));
 
-            // Tranpositionsschlüssel
+            // Transpositionsschlüssel
             byte byteCounter;
             // Four passes of three random bytes, eight bits each, cover 96 positions starting at
             // 8. odd restarts every pass, so the final test sees only the parity of the last 24
@@ -389,11 +389,11 @@ namespace SKS_Key
                     // Masking with 31 gives 0 to 31, and any value above 24 is drawn again. This
                     // keeps the 25 outcomes a through y equally weighted. For example, j = 3 gives
                     // 97 + 3, which is d.
-                    j = (byte)(31 & (byte)rand_myZufall.Next());
+                    j = (byte)(31 & rand_myZufall.Next());
                 }
                 while (j > 24);
 
-                s_kenngruppe += ((char)(97 + j)).ToString();
+                s_kenngruppe += (char)(97 + j);
                 i++;
             }
         }
